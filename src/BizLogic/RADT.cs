@@ -1,9 +1,9 @@
 using System;
 using System.Collections;
-using Zalribex.HISFC.Models.RADT;
-using Zalribex.FrameWork.Models;
-using Zalribex.FrameWork.Management;
-using Zalribex.FrameWork.Function;
+using Neusoft.HISFC.Models.RADT;
+using Neusoft.FrameWork.Models;
+using Neusoft.FrameWork.Management;
+using Neusoft.FrameWork.Function;
 
 namespace DoctorsAdvice.BizLogic
 {

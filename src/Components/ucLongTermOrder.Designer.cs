@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Neusoft.FrameWork.WinForms.Controls;
-using Neusoft.FrameWork.WinForms.Forms;
 using Neusoft.HISFC.Models.Base;
 
 namespace DoctorsAdvice.Components

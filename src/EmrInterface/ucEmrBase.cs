@@ -14,7 +14,7 @@ namespace DoctorsAdvice.EmrInterface
         protected OperationModel operationModel = default(OperationModel);
         protected Neusoft.Emr.DoctorStation.Model.TreeItem menuItem = new Neusoft.Emr.DoctorStation.Model.TreeItem();
         protected Neusoft.HISFC.Models.RADT.PatientInfo patient;
-        protected Neusoft.HISFC.BizProcess.Integrate.RADT radtManager = new Neusoft.HISFC.BizProcess.Integrate.RADT();
+        protected DoctorsAdvice.BizLogic.RADT radtManager = new DoctorsAdvice.BizLogic.RADT();
         private IList<IAction> actions;
         #endregion
 
@@ -46,7 +46,7 @@ namespace DoctorsAdvice.EmrInterface
                 return;
             }
 
-            Neusoft.HISFC.Models.RADT.PatientInfo patientinfo = radtManager.GetPatientInfomation(this.emrHost.InPatientInfo.HisInpatientNo);
+            Neusoft.HISFC.Models.RADT.PatientInfo patientinfo = radtManager.QueryPatientInfoByInpatientNO(this.emrHost.InPatientInfo.HisInpatientNo);
             if (patientinfo == null)
             {
                 MessageBox.Show("没有找到患者！");
