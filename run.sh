@@ -8,7 +8,7 @@ export DOCTORSADVICE_DB="${DOCTORSADVICE_DB:-Host=127.0.0.1;Port=5432;Database=d
 export PGPASSWORD=doctorsadvice
 
 install_missing() {
-	local wanted=(mono-devel xvfb xauth libgdiplus postgresql "$@") missing=()
+	local wanted=(mono-devel xvfb xauth libgdiplus postgresql fonts-wqy-zenhei) missing=()
 	for p in "${wanted[@]}"; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
 	if ((${#missing[@]})); then
 		apt-get update -qq
@@ -49,7 +49,7 @@ test)
 	;;
 start)
 	[ -n "${2:-}" ] || { echo "usage: ./run.sh start <inpatient_no>" >&2; exit 2; }
-	install_missing fonts-wqy-zenhei
+	install_missing
 	prepare_database
 	psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U doctorsadvice -d doctorsadvice -f examples/sample.sql >/dev/null
 	dotnet build examples/OrderSheetDemo/OrderSheetDemo.csproj -nologo -v q
