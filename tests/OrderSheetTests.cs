@@ -89,7 +89,7 @@ namespace DoctorsAdvice.Tests
         {
             Control spread = Ui.Field<Control>(sheet, "fpSpread1");
             SheetView cells = Ui.Field<SheetView>(sheet, "fpSpread1_Sheet1");
-            Func<Band, float, float> size = (band, value) => value > 0 ? value : (band == null ? 0 : band.Width);
+            Func<Band, float, float> size = (band, value) => value > 0 ? value : band.Width;
             float x = spread.Left, y = spread.Top;
             for (int c = 0; c < column; c++) x += cells.Columns.Get(c).Visible ? size(cells.Columns.Default, cells.Columns.Get(c).Width) : 0;
             for (int r = 0; r < cells.ColumnHeader.RowCount; r++) y += cells.ColumnHeader.Rows.Get(r).Height;
