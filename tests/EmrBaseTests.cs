@@ -18,6 +18,11 @@ namespace DoctorsAdvice.Tests
                 get { return this.radtManager.Err; }
             }
 
+            public PatientInfo Patient
+            {
+                get { return this.patient; }
+            }
+
             public override void SetPatient(PatientInfo patientInfo)
             {
                 this.Patients.Add(patientInfo);
@@ -50,10 +55,14 @@ namespace DoctorsAdvice.Tests
         [Fact]
         public void UnknownPatientOrMissingHostWarnsAndSetsNoPatient()
         {
+            Rows.Patient("T200000002", "1");
             string warnings;
-            PatientPanel unknown = Initialized("T299999999", out warnings);
+            PatientPanel unknown = Initialized("T200000002", out warnings);
+            unknown.Host.InPatientInfo.HisInpatientNo = "T299999999";
+            warnings = Ui.Answer(DialogResult.OK, unknown.OnHostInitialized);
             Assert.Equal("没有找到患者！", warnings);
-            Assert.Empty(unknown.Patients);
+            Assert.Single(unknown.Patients);
+            Assert.Null(unknown.Patient);
 
             foreach (string inpatientNo in new[] { null, "" })
             {

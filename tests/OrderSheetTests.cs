@@ -38,6 +38,7 @@ namespace DoctorsAdvice.Tests
             ucShortTermOrder shortTerm = new ucShortTermOrder();
             shortTerm.HeadInit("示例医院", "张三", "男", "内科", "015", "0000001", "3");
             Order executed = Signed();
+            executed.ShortOrderExecNurse.ID = "N03";
             executed.ShortOrderExecNurse.OperTime = Exec;
             shortTerm.Display(0, new ShortOrderModel(OrderModelTests.Employees()) { ID = "1", MOTIME_D = Start, MOTIME_H = Start, ORDERNAME = "血常规", STATUS = "", MO_ORDER = executed });
             shortTerm.Display(1, new ShortOrderModel(OrderModelTests.Employees()) { ID = "3", MOTIME_D = Start, ORDERNAME = "胸片", STATUS = "", MO_ORDER = Signed() });
@@ -76,8 +77,8 @@ namespace DoctorsAdvice.Tests
             Assert.Equal(new object[] { "03.07", "21:05", "一级护理", "D01", "21:05", "N01", "C1", "", "", "D02", "N02", "C2" }, Row(sheets[0], 0));
             Assert.Equal(new object[] { "03.07", null, "低盐饮食", null, null, null, null, "03.09", "08:00", null, null, null }, Row(sheets[0], 1));
 
-            Assert.Equal(new object[] { "03.07", "21:05", "血常规", "", "D01", "N01", "12.14 " + Exec.ToShortTimeString(), "N01", "XX" }, Row(sheets[1], 0));
-            Assert.Equal(new object[] { "03.07", null, "胸片", "（作废）", "D01", "N01", "", "N01", "XX" }, Row(sheets[1], 1));
+            Assert.Equal(new object[] { "03.07", "21:05", "血常规", "", "D01", "N01", "12.14 " + Exec.ToShortTimeString(), "N03", "XX" }, Row(sheets[1], 0));
+            Assert.Equal(new object[] { "03.07", null, "胸片", "（作废）", "D01", "N01", "", null, "XX" }, Row(sheets[1], 1));
             Assert.Equal(new object[] { "03.07", null, "尿常规", "", null, null, null, null, null }, Row(sheets[1], 2));
             Assert.True(((TextCellType)Ui.Field<SheetView>(sheets[1], "fpSpread1_Sheet1").Cells.Get(0, 6).CellType).Multiline);
 

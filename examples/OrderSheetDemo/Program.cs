@@ -57,6 +57,7 @@ namespace OrderSheetDemo
             ucShortTermOrder shortTerm = new ucShortTermOrder();
             shortTerm.HeadInit("示例医院", patient.Name, sex, dept, bed, patient.PID.PatientNO, "1");
             Order executed = Signed("MO003");
+            executed.ShortOrderExecNurse.ID = "N002";
             executed.ShortOrderExecNurse.OperTime = day.AddHours(1);
             shortTerm.Display(0, new ShortOrderModel(employees) { ID = "2", MOTIME_D = day, MOTIME_H = day, ORDERNAME = "血常规", STATUS = "", MO_ORDER = executed });
             shortTerm.Display(1, new ShortOrderModel(employees) { ID = "3", MOTIME_D = day, MOTIME_H = day, ORDERNAME = "胸部正位片", STATUS = "", MO_ORDER = Signed("MO004") });

@@ -36,7 +36,7 @@ namespace DoctorsAdvice.Components
             {
                 this.lnca.SetSign(som.MO_ORDER.ReciptDoctor.ID, "", this.fpSpread1_Sheet1.Cells.Get(shortrow, 4));
                 this.lnca.SetSign(som.MO_ORDER.Nurse.ID, som.MO_ORDER.ID, this.fpSpread1_Sheet1.Cells.Get(shortrow, 5));
-                this.lnca.SetSign(som.MO_ORDER.Nurse.ID, som.MO_ORDER.ID, this.fpSpread1_Sheet1.Cells.Get(shortrow, 7));
+                this.lnca.SetSign(som.MO_ORDER.ShortOrderExecNurse.ID, som.MO_ORDER.ID, this.fpSpread1_Sheet1.Cells.Get(shortrow, 7));
                                
                 // A default DateTime (year 1) means no execution yet and shows empty. Otherwise
                 // the cell shows month.day plus the culture's short time.

@@ -49,13 +49,14 @@ namespace DoctorsAdvice.EmrInterface
             Neusoft.HISFC.Models.RADT.PatientInfo patientinfo = radtManager.QueryPatientInfoByInpatientNO(this.emrHost.InPatientInfo.HisInpatientNo);
             if (patientinfo == null)
             {
+                patient = null;
                 MessageBox.Show("没有找到患者！");
             }
             else
             {
                 // patient is stored before SetPatient runs, so an override can read either the
-                // field or the argument. When the lookup finds nothing, patient keeps its earlier
-                // value and SetPatient is not called.
+                // field or the argument. When the lookup finds nothing, patient is cleared and
+                // SetPatient is not called.
                 patient = patientinfo;
                 this.SetPatient(patientinfo);
             }
