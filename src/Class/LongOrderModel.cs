@@ -20,7 +20,7 @@ namespace DoctorsAdvice.Class
 
         private object endtime_d;
         private object endtime_h;
-        private object reciotdoctor_e;
+        private object reciptdoctor_e;
         private object nurse_e;
         private object checker_e;
         private Neusoft.FrameWork.Public.ObjectHelper EmplHelper = new Neusoft.FrameWork.Public.ObjectHelper();
@@ -86,7 +86,7 @@ namespace DoctorsAdvice.Class
             {
                 
                 // Value must not be null, because ToString is called on it before the name lookup.
-                this.recitdoctor_m = this.selectemployee(value.ToString()); ;
+                this.recitdoctor_m = this.selectemployee(value.ToString());
             }
         }
         public object CONFIRMTIME
@@ -188,7 +188,7 @@ namespace DoctorsAdvice.Class
         {
             get
             {
-                return this.reciotdoctor_e;
+                return this.reciptdoctor_e;
             }
             set
             {
@@ -196,11 +196,11 @@ namespace DoctorsAdvice.Class
                 // "3" and "4". Other IDs accept null.
                 if (this.ID == "3" || this.ID == "4")
                 {
-                    this.reciotdoctor_e = this.selectemployee(value.ToString());
+                    this.reciptdoctor_e = this.selectemployee(value.ToString());
                 }
                 else
                 {
-                    this.reciotdoctor_e = "";
+                    this.reciptdoctor_e = "";
                 }
 
             }
@@ -347,7 +347,7 @@ namespace DoctorsAdvice.Class
             }
             set
             {
-                this.recitdoctor_m = this.selectemployee(value.ToString()); ;
+                this.recitdoctor_m = this.selectemployee(value.ToString());
             }
         }
         public object CONFIRMTIME
