@@ -40,7 +40,7 @@ namespace DoctorsAdvice.Components
                                
                 // A default DateTime (year 1) means no execution yet and shows empty. Otherwise
                 // the cell shows month.day plus the culture's short time.
-                this.fpSpread1_Sheet1.Cells.Get(shortrow, 6).Value = (som.MO_ORDER.ShortOrderExecNurse.OperTime.Date == Convert.ToDateTime("0001-01-01").Date
+                this.fpSpread1_Sheet1.Cells.Get(shortrow, 6).Value = (som.MO_ORDER.ShortOrderExecNurse.OperTime.Date == DateTime.MinValue
                                                                       ? ""
                                                                       : som.MO_ORDER.ShortOrderExecNurse.OperTime.ToString("MM.dd") + " " + som.MO_ORDER.ShortOrderExecNurse.OperTime.ToShortTimeString());
                 // A multiline text type lets the date and time wrap inside the 85-wide column.
