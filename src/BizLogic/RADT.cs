@@ -81,8 +81,6 @@ namespace DoctorsAdvice.BizLogic
 					try
 					{
 						if (!this.Reader.IsDBNull(0)) obj.ID = this.Reader[0].ToString();
-						if (!this.Reader.IsDBNull(0)) obj.ID = this.Reader[0].ToString();
-						if (!this.Reader.IsDBNull(1)) obj.Name = this.Reader[1].ToString();
 						if (!this.Reader.IsDBNull(1)) obj.Name = this.Reader[1].ToString();
 						if (!this.Reader.IsDBNull(2)) obj.PID.PatientNO = this.Reader[2].ToString();
 						if (!this.Reader.IsDBNull(3)) obj.PID.CardNO = this.Reader[3].ToString();
@@ -251,7 +249,7 @@ namespace DoctorsAdvice.BizLogic
 							obj.PVisit.BeginDate = NConvert.ToDateTime(this.Reader[124]);
 							obj.PVisit.EndDate = NConvert.ToDateTime(this.Reader[125]);
 						}
-						catch (Exception ex1)
+						catch (Exception)
 						{
 						}
 
@@ -342,7 +340,7 @@ namespace DoctorsAdvice.BizLogic
 		}
 		#endregion
 
-		#region 记账信息表
+		#region 查询转科申请
 
 		/// <summary>
 		/// Lists the patient's transfer requests to other departments, nurse cells or beds. It
